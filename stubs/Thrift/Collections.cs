@@ -1,0 +1,2 @@
+// Part of stubs/Thrift: the Thrift.Collections namespace, present only for the records' using.
+namespace Thrift.Collections { internal class THashSet { } }
