@@ -7,8 +7,8 @@ public class WorldMapState : UISceneState
     {
 		SingletonManager<InventoryManager>.Instance.Init();
         StartCoroutine(SingletonManager<InventoryManager>.Instance.LoadIconTextures());
-        CSharpMessenger.Messenger<ScenarioComponent>.AddListener("OnScenerioSelected", OnScenarioSelected);
-        CSharpMessenger.Messenger<StaticData.PlayerEvent>.AddListener("OnDefenseEvent", OnDefense);
+        Lorrorio.Unity.InputManager.Messenger<ScenarioComponent>.AddListener("OnScenerioSelected", OnScenarioSelected);
+        Lorrorio.Unity.InputManager.Messenger<StaticData.PlayerEvent>.AddListener("OnDefenseEvent", OnDefense);
 
         // Both ability lists start empty each time the state loads.
         _query.Edit(new HFSMEntityListQuery("ActiveAbilities", new System.Collections.Generic.List<StaticData.Entity>()),
@@ -55,8 +55,8 @@ public class WorldMapState : UISceneState
     {
         // Listeners were added in Load; removing them here keeps a left state from still receiving
         // scenario and defence events and jumping to popups.
-        CSharpMessenger.Messenger<ScenarioComponent>.RemoveListener("OnScenerioSelected", OnScenarioSelected);
-        CSharpMessenger.Messenger<StaticData.PlayerEvent>.RemoveListener("OnDefenseEvent", OnDefense);
+        Lorrorio.Unity.InputManager.Messenger<ScenarioComponent>.RemoveListener("OnScenerioSelected", OnScenarioSelected);
+        Lorrorio.Unity.InputManager.Messenger<StaticData.PlayerEvent>.RemoveListener("OnDefenseEvent", OnDefense);
         return base.Exit(transition);
     }
 }

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using StaticData;
+using Thrift.Protocol;
+using Thrift.Transport;
+using UnityEngine;
+
+/// <summary>
+/// Plays the engine's part: builds the scene, hands in the data, input and keys, and runs the
+/// frames.
+/// </summary>
+public static class Program
+{
+    private const int LocalPlayer = 7;
+
+    public static void Main()
+    {
+        HFSM machine = new GameObject("HFSM").AddComponent<HFSM>();
+        AddState<WorldMapState>(machine, "WorldMapState");
+        foreach (string name in new[] { "CityManagePopupState", "CityAttackPopupState", "CityDefensePopupState", "EmptySceneState" })
+        {
+            AddState<UISceneState>(machine, name);
+        }
+
+        SingletonManager<DataManager>.Instance.ScenarioDB = LoadWorld();
+        SingletonManager<DataManager>.Instance.PlayerID = LocalPlayer;
+
+        machine.SendMessage("Start");
+        for (int frame = 0; frame < 3; ++frame)
+        {
+            Frame(machine);
+        }
+        Console.WriteLine("Current state: " + machine.Current.name);
+    }
+
+    private static void AddState<T>(HFSM machine, string name) where T : UISceneState, new()
+    {
+        machine.States.Add(new GameObject(name).AddComponent<T>());
+    }
+
+    /// <summary>
+    /// The world's scenarios, two for each of two players, as the game stores them: written in the
+    /// Thrift binary encoding and read back.
+    /// </summary>
+    private static ScenarioDB LoadWorld()
+    {
+        ScenarioDB world = new ScenarioDB();
+        world.Scenarios = new List<ScenarioData>
+        {
+            new ScenarioData { ScenarioId = 1, PlayerId = LocalPlayer },
+            new ScenarioData { ScenarioId = 2, PlayerId = LocalPlayer },
+            new ScenarioData { ScenarioId = 3, PlayerId = 8 },
+            new ScenarioData { ScenarioId = 4, PlayerId = 8 }
+        };
+        MemoryStream stream = new MemoryStream();
+        TBinaryProtocol protocol = new TBinaryProtocol(new TStreamTransport(stream, stream));
+        world.Write(protocol);
+        stream.Position = 0;
+        ScenarioDB loaded = new ScenarioDB();
+        loaded.Read(protocol);
+        return loaded;
+    }
+
+    private static void Frame(MonoBehaviour behaviour)
+    {
+        Time.deltaTime = 0.1f;
+        Time.time += Time.deltaTime;
+        behaviour.SendMessage("Update");
+    }
+}

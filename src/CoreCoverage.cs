@@ -1,0 +1,6 @@
+/// <summary>
+/// The area a bounded core object covers.
+/// </summary>
+public class CoreCoverage
+{
+}

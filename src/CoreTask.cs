@@ -1,0 +1,6 @@
+/// <summary>
+/// A task the core runs.
+/// </summary>
+public class CoreTask
+{
+}

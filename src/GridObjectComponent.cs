@@ -1,0 +1,6 @@
+/// <summary>
+/// An object placed on the grid.
+/// </summary>
+public class GridObjectComponent
+{
+}

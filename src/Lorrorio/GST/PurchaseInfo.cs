@@ -1,0 +1,9 @@
+namespace Lorrorio.GST
+{
+    /// <summary>
+    /// A completed purchase.
+    /// </summary>
+    public class PurchaseInfo
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Lorrorio.GST
+{
+    /// <summary>
+    /// The outcome of a purchase service call.
+    /// </summary>
+    public class ResultStatus
+    {
+    }
+}

@@ -1,0 +1,17 @@
+/// <summary>
+/// The one instance of a plain manager class, made on first use.
+/// </summary>
+public static class SingletonManager<T> where T : class, new()
+{
+    private static T _instance;
+
+    public static T Instance
+    {
+        get
+        {
+            if (_instance == null)
+                _instance = new T();
+            return _instance;
+        }
+    }
+}

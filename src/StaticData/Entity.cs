@@ -1,0 +1,9 @@
+namespace StaticData
+{
+    /// <summary>
+    /// A game entity: an agent or an ability.
+    /// </summary>
+    public class Entity
+    {
+    }
+}
