@@ -4,6 +4,7 @@ using System.IO;
 using StaticData;
 using Thrift.Protocol;
 using Thrift.Transport;
+using Lorrorio.Unity.InputManager;
 using UnityEngine;
 
 /// <summary>
@@ -32,6 +33,42 @@ public static class Program
             Frame(machine);
         }
         Console.WriteLine("Current state: " + machine.Current.name);
+
+        // The world map: the map elements and the defence events reach it over the bus.
+        Messenger<ScenarioComponent>.Invoke("OnScenerioSelected", MapElement(1, LocalPlayer));
+        PrintScenario(machine);
+        Console.WriteLine("  AutoSavePlayerData: " + SingletonBehaviour<ScenarioManager>.Instance.AutoSavePlayerData);
+        machine.Current.Goto(new HFSMPathElement("WorldMapState"));
+
+        Messenger<ScenarioComponent>.Invoke("OnScenerioSelected", MapElement(3, 8));
+        PrintScenario(machine);
+        machine.Current.Goto(new HFSMPathElement("WorldMapState"));
+
+        Messenger<PlayerEvent>.Invoke("OnDefenseEvent", new PlayerEvent { EventType = PlayerEventType.AIAttack, ScenarioId = 2 });
+        PlayerEvent attack = ((HFSMAttackEventQuery)machine.Current._query["PlayerEvent"]).Value;
+        Console.WriteLine(machine.Current.name + ": " + attack.EventType + " on scenario " + attack.ScenarioId);
+        machine.Current.Goto(new HFSMPathElement("WorldMapState"));
+
+        Input.SetKey(KeyCode.LeftControl, true);
+        Input.SetKey(KeyCode.E, true);
+        Frame(machine);
+        Input.SetKey(KeyCode.LeftControl, false);
+        Input.SetKey(KeyCode.E, false);
+        Console.WriteLine("Left Control + E: " + machine.Current.name);
+    }
+
+    private static ScenarioComponent MapElement(int scenarioID, int playerID)
+    {
+        ScenarioComponent element = new GameObject("Scenario" + scenarioID).AddComponent<ScenarioComponent>();
+        element.ScenarioID = scenarioID;
+        element.PlayerID = playerID;
+        return element;
+    }
+
+    private static void PrintScenario(HFSM machine)
+    {
+        ScenarioData scenario = ((HFSMScenarioQuery)machine.Current._query["Scenario"]).Value;
+        Console.WriteLine(machine.Current.name + ": scenario " + scenario.ScenarioId + " of player " + scenario.PlayerId);
     }
 
     private static void AddState<T>(HFSM machine, string name) where T : UISceneState, new()
