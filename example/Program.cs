@@ -6,6 +6,7 @@ using Thrift.Protocol;
 using Thrift.Transport;
 using Lorrorio.Unity.InputManager;
 using UnityEngine;
+using UnityEngine.EventSystems;
 
 /// <summary>
 /// Plays the engine's part: builds the scene, hands in the data, input and keys, and runs the
@@ -55,6 +56,69 @@ public static class Program
         Input.SetKey(KeyCode.LeftControl, false);
         Input.SetKey(KeyCode.E, false);
         Console.WriteLine("Left Control + E: " + machine.Current.name);
+
+        RunTouchInput();
+    }
+
+    /// <summary>
+    /// Touch input: a camera, a collider on an input layer and the UI's event system; then the
+    /// fingers of a tap, a swipe, a drag, a hold and a touch on the UI, one frame a touch.
+    /// </summary>
+    private static void RunTouchInput()
+    {
+        Screen.width = 1080;
+        GameObject building = new GameObject("Building");
+        building.layer = 8;
+        BoxCollider box = building.AddComponent<BoxCollider>();
+        box.center = new Vector3(540, 960, 10);
+        box.size = new Vector3(200, 200, 2);
+        EventSystem.current = new GameObject("EventSystem").AddComponent<EventSystem>();
+
+        GameObject inputObject = new GameObject("GameInput");
+        GameInput input = inputObject.AddComponent<GameInput>();
+        input.GameCamera = new GameObject("Camera").AddComponent<Camera>();
+        input.DefaultInputLayers = new LayerMask { value = 1 << 8 };
+        input.SendMessage("Awake");
+
+        Messenger<TouchInfo>.AddListener(GameInputEvents.OnFingerDown, t => Console.WriteLine("  OnFingerDown finger " + t.fingerId + " at " + t.startPosition));
+        Messenger<TouchInfo>.AddListener(GameInputEvents.OnFingerUp, t => Console.WriteLine("  OnFingerUp finger " + t.fingerId));
+        Messenger<TouchInfo>.AddListener(GameInputEvents.OnHold, t => Console.WriteLine("  OnHold finger " + t.fingerId));
+        Messenger<int, RaycastHit>.AddListener(GameInputEvents.OnTap, (layer, hit) => Console.WriteLine("  OnTap layer " + layer + " on " + hit.collider.gameObject.name));
+        Messenger<SwipeDirection>.AddListener(GameInputEvents.OnSwipe, d => Console.WriteLine("  OnSwipe " + d));
+        Messenger<TouchInfo, Vector3>.AddListener(GameInputEvents.OnDrag, (t, p) => Console.WriteLine("  OnDrag finger " + t.fingerId + " to " + p));
+
+        Console.WriteLine("Tap on the building:");
+        Touch(input, 0.1f, TouchPhase.Began, 540, 960);
+        Touch(input, 0.1f, TouchPhase.Ended, 545, 960);
+        Console.WriteLine("Swipe to the right:");
+        Touch(input, 0.1f, TouchPhase.Began, 100, 300);
+        Touch(input, 0.2f, TouchPhase.Ended, 400, 300);
+        Console.WriteLine("Drag:");
+        Touch(input, 0.1f, TouchPhase.Began, 100, 500);
+        Touch(input, 0.1f, TouchPhase.Moved, 400, 500);
+        Touch(input, 0.1f, TouchPhase.Moved, 600, 500);
+        Touch(input, 0.3f, TouchPhase.Ended, 600, 500);
+        Console.WriteLine("Hold still:");
+        Touch(input, 0.1f, TouchPhase.Began, 540, 960);
+        Touch(input, 0.3f, TouchPhase.Stationary, 540, 960);
+        Touch(input, 0.3f, TouchPhase.Stationary, 540, 960);
+        Touch(input, 0.1f, TouchPhase.Ended, 540, 960);
+        Console.WriteLine("Touch that begins on the UI:");
+        EventSystem.current.pointersOverUI.Add(0);
+        Touch(input, 0.1f, TouchPhase.Began, 540, 960);
+        EventSystem.current.pointersOverUI.Remove(0);
+        Touch(input, 0.1f, TouchPhase.Ended, 540, 960);
+    }
+
+    /// <summary>
+    /// One frame, seconds after the last, with finger 0 at (x, y) in the given phase.
+    /// </summary>
+    private static void Touch(GameInput input, float seconds, TouchPhase phase, float x, float y)
+    {
+        Input.touches = new[] { new Touch { fingerId = 0, phase = phase, position = new Vector3(x, y, 0) } };
+        Time.deltaTime = seconds;
+        Time.time += seconds;
+        input.SendMessage("Update");
     }
 
     private static ScenarioComponent MapElement(int scenarioID, int playerID)

@@ -209,7 +209,7 @@ namespace Lorrorio.Unity.InputManager
                         Messenger<TouchInfo>.Invoke(GameInputEvents.OnFingerUp, touchInfo);
                     }
                 }
-                else if (touch.phase == TouchPhase.Moved)
+                else if (touch.phase == TouchPhase.Moved || touch.phase == TouchPhase.Stationary)
                 {
                     // Press Down popupwindow -> Releases Input/start touch on the PopupWindow, then you press and hold on the map the onFingerMoved is still invoked, pass in UI check
                     if (EventSystem.current != null && EventSystem.current.IsPointerOverGameObject(touch.fingerId))
@@ -225,8 +225,9 @@ namespace Lorrorio.Unity.InputManager
                     {
                         // && binds tighter than ||. A drag starts once the finger is more than
                         // MinDistForDrag percent of screen width from its start (216 px at 20 on
-                        // 1080). Once any drag has started, any movement continues it.
-                        if (Vector3.Distance(touchInfo.startPosition, touch.position) > MinDistForDrag / 100f * Screen.width || _dragStarted && Vector3.Distance(touchInfo.lastPosition, touch.position) > 0)
+                        // 1080). Once any drag has started, any movement continues it. A
+                        // Stationary frame only reaches the hold check below.
+                        if (touch.phase == TouchPhase.Moved && (Vector3.Distance(touchInfo.startPosition, touch.position) > MinDistForDrag / 100f * Screen.width || _dragStarted && Vector3.Distance(touchInfo.lastPosition, touch.position) > 0))
                         {
                             if (ShowDebug)
                             {
@@ -239,8 +240,8 @@ namespace Lorrorio.Unity.InputManager
                             _dragStarted = true;
                         }
 
-                        // Sent on every Moved frame after MinHoldTime, not just once. A finger
-                        // held still reports Stationary, not Moved, and gets no OnHold.
+                        // Sent on every Moved or Stationary frame after MinHoldTime, not just
+                        // once, so a finger held still gets OnHold too.
                         if (Time.time - touchInfo.startTime > MinHoldTime)
                         {
                             touchInfo.hit = RaycastFromPos(touch.position);
