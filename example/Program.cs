@@ -4,6 +4,7 @@ using System.IO;
 using StaticData;
 using Thrift.Protocol;
 using Thrift.Transport;
+using Lorrorio.Unity.Expressions.Helper;
 using Lorrorio.Unity.InputManager;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -58,6 +59,8 @@ public static class Program
         Console.WriteLine("Left Control + E: " + machine.Current.name);
 
         RunTouchInput();
+
+        Console.WriteLine("roundup($base*1.5^#) with # = 2 and base = 10: " + ExpressionParser.Eval("roundup($base*1.5^#)", 2, Tuple.Create("base", 10.0)));
     }
 
     /// <summary>

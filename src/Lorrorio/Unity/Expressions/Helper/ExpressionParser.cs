@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -128,15 +129,15 @@ namespace Lorrorio.Unity.Expressions.Helper
             expression = expression.ToLower();
 
             // replace the iterator value
-            expression = expression.Replace(_kIterartorChar.ToString(), iterator.ToString());
+            expression = expression.Replace(_kIterartorChar.ToString(), iterator.ToString(CultureInfo.InvariantCulture));
 
             //Replace all variables
             string var = _kVariablesChar.ToString();
+            // Longer names first, so replacing $a cannot rewrite the start of $ab.
+            values = values.OrderByDescending(v => v.Item1.Length).ToArray();
             for (int i = 0, c = values.Length; i < c; ++i)
             {
-                // Plain substring replace in the given order: replacing $a before $ab also
-                // rewrites the start of $ab.
-                expression = expression.Replace(var + values[i].Item1.ToLower(), values[i].Item2.ToString());
+                expression = expression.Replace(var + values[i].Item1.ToLower(), values[i].Item2.ToString(CultureInfo.InvariantCulture));
             }
 
             return Eval(expression);
@@ -232,9 +233,11 @@ namespace Lorrorio.Unity.Expressions.Helper
                 }
                 else if (Array.IndexOf(operatorPrecedence, token) >= 0)
                 {
-                    // Reduces while the stacked operator binds tighter: in "2*3+4", the arriving
-                    // '+' first turns 2*3 into 6.
-                    while (operatorStack.Count > 0 && Array.IndexOf(operatorPrecedence, token) < Array.IndexOf(operatorPrecedence, operatorStack.Peek()))
+                    // Reduces while the stacked operator binds tighter, or as tight, so that one
+                    // rank groups to the left: in "2*3+4", the arriving '+' first turns 2*3 into
+                    // 6, and in "10-2-3" the second '-' first turns 10-2 into 8. Only '^' onto '^'
+                    // waits, so 2^3^2 is 2^9.
+                    while (operatorStack.Count > 0 && Array.IndexOf(operatorPrecedence, token) < Array.IndexOf(operatorPrecedence, operatorStack.Peek()) + (token == "^" ? 0 : 1))
                     {
                         string op = operatorStack.Pop();
                         double arg2 = operandStack.Pop();
@@ -248,9 +251,9 @@ namespace Lorrorio.Unity.Expressions.Helper
                 else
                 {
                     // Anything else must parse as a number, such as "3.5" or "1e+20", and an
-                    // unknown word throws FormatException. Parsing follows the current culture, as
+                    // unknown word throws FormatException. Parsing uses the invariant culture, as
                     // does the ToString used for substitution.
-                    operandStack.Push(double.Parse(token));
+                    operandStack.Push(double.Parse(token, CultureInfo.InvariantCulture));
                     tokenIndex += 1;
                 }
             }
@@ -319,9 +322,9 @@ namespace Lorrorio.Unity.Expressions.Helper
                 char ch = expr[i];
                 if (operators.IndexOf(ch) >= 0)
                 {
-                    // Keeps the '+' of an exponent such as "1e+20", which double.ToString produces
-                    // for large values, inside the number token.
-                    if (ch == '+' && expr[i - 1] == 'e')
+                    // Keeps the sign of an exponent such as "1e+20" or "1e-05", which
+                    // double.ToString produces for large and small values, inside the number token.
+                    if ((ch == '+' || ch == '-') && expr[i - 1] == 'e')
                     {
                         sb.Append(ch);
                         continue;
