@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Lorrorio.Unity.Expressions.Helper;
+using Lorrorio.Unity.InputManager;
 using StaticData;
 using Thrift.Protocol;
 using Thrift.Transport;
-using Lorrorio.Unity.Expressions.Helper;
-using Lorrorio.Unity.InputManager;
 using UnityEngine;
 using UnityEngine.EventSystems;
 
