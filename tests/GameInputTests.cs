@@ -144,6 +144,34 @@ public class GameInputTests : IDisposable
         Assert.Equal(new[] { "OnFingerUp" }, _events);
     }
 
+    [Theory]
+    [InlineData(TouchPhase.Began)]
+    [InlineData(TouchPhase.Moved)]
+    public void FingerOverTheUIDoesNotHideAnotherFingersLift(TouchPhase phase)
+    {
+        Frame(0f, TouchPhase.Began, 540, 960);
+        EventSystem.current.pointersOverUI.Add(4);
+        Input.touches = new[]
+        {
+            new Touch { fingerId = 4, phase = phase, position = new Vector3(100, 100, 0) },
+            new Touch { fingerId = 3, phase = TouchPhase.Ended, position = new Vector3(540, 960, 0) }
+        };
+        Time.time += 0.1f;
+        _input.SendMessage("Update");
+
+        Assert.Equal(new[] { "OnFingerDown", "OnFingerUp", "OnTap 8 Building" }, _events);
+    }
+
+    [Fact]
+    public void SceneWithoutEventSystemStillTaps()
+    {
+        EventSystem.current = null;
+        Frame(0f, TouchPhase.Began, 540, 960);
+        Frame(0.1f, TouchPhase.Ended, 540, 960);
+
+        Assert.Equal(new[] { "OnFingerDown", "OnFingerUp", "OnTap 8 Building" }, _events);
+    }
+
     [Fact]
     public void AllLayersTapSendsOneTapPerLayerWithItsNearestHit()
     {

@@ -87,7 +87,7 @@ namespace Lorrorio.Unity.InputManager
             foreach (var touch in Input.touches)
             {
                 // First: make sure we aren't touching UI then process inputs
-                if (EventSystem.current.IsPointerOverGameObject())
+                if (EventSystem.current != null && EventSystem.current.IsPointerOverGameObject())
                 {
                     if (ShowDebug)
                     {
@@ -107,7 +107,7 @@ namespace Lorrorio.Unity.InputManager
                         if (ShowDebug)
                         {
                         }
-                        return;
+                        continue;
                     }
 
                     // Drops a stale entry for a reused fingerId, since Dictionary.Add throws on a
@@ -217,7 +217,7 @@ namespace Lorrorio.Unity.InputManager
                         if (ShowDebug)
                         {
                         }
-                        return;
+                        continue;
                     }
                     TouchInfo touchInfo;
 
