@@ -21,6 +21,15 @@ public class ExpressionParserTests
     }
 
     [Fact]
+    public void SignBeforeANumberIsPartOfIt()
+    {
+        Assert.Equal(-2, ExpressionParser.Eval("-3+1"));
+        Assert.Equal(-10, ExpressionParser.Eval("2*$x", 0, Tuple.Create("x", -5.0)));
+        Assert.Equal(0.5, ExpressionParser.Eval("2^#", -1));
+        Assert.Equal(-1, ExpressionParser.Eval("roundup(-1.5)"));
+    }
+
+    [Fact]
     public void RoundDownFloorsItsGroup()
     {
         Assert.Equal(4, ExpressionParser.Eval("1+rounddown(7/2)"));

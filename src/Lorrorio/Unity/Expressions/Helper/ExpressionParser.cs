@@ -322,9 +322,11 @@ namespace Lorrorio.Unity.Expressions.Helper
                 char ch = expr[i];
                 if (operators.IndexOf(ch) >= 0)
                 {
-                    // Keeps the sign of an exponent such as "1e+20" or "1e-05", which
-                    // double.ToString produces for large and small values, inside the number token.
-                    if ((ch == '+' || ch == '-') && expr[i - 1] == 'e')
+                    // Keeps a sign inside the number token: the sign of an exponent such as
+                    // "1e+20" or "1e-05", which double.ToString produces for large and small
+                    // values, and a sign that begins the expression or follows an operator or
+                    // '(', such as "-3+1" or a negative value substituted in "2*-5".
+                    if ((ch == '+' || ch == '-') && (i == 0 || "(^*/+-e".IndexOf(expr[i - 1]) >= 0))
                     {
                         sb.Append(ch);
                         continue;
