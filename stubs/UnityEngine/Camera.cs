@@ -18,11 +18,6 @@ namespace UnityEngine
             get { return all.ToArray(); }
         }
 
-        public Vector3 ScreenToWorldPoint(Vector3 position)
-        {
-            return position;
-        }
-
         public Ray ScreenPointToRay(Vector3 position)
         {
             return new Ray(new Vector3(position.x, position.y, nearClipPlane), new Vector3(0, 0, 1));

@@ -282,7 +282,6 @@ namespace Lorrorio.Unity.InputManager
             foreach (var cam in Cameras)
             {
                 touchPos.z = cam.nearClipPlane;
-                Vector3 worldPoint = cam.ScreenToWorldPoint(touchPos);
 
                 Ray ray = cam.ScreenPointToRay(touchPos);
 
@@ -290,7 +289,7 @@ namespace Lorrorio.Unity.InputManager
                 // one OnTap is sent.
                 if (FirstLayerCollisionOnly)
                 {
-                    RaycastHit hit = new RaycastHit();
+                    RaycastHit hit;
                     if (Physics.Raycast(ray, out hit, float.MaxValue, _currentInputLayers.value))
                     {
                         hits[hit.collider.gameObject.layer] = hit;
@@ -305,7 +304,7 @@ namespace Lorrorio.Unity.InputManager
 
                     foreach (var hit in raycastHits)
                     {
-                        RaycastHit previousHit = new RaycastHit();
+                        RaycastHit previousHit;
                         int layer = hit.collider.gameObject.layer;
                         if (hits.TryGetValue(layer, out previousHit)) // Store the least distant hit for each layer
                         {
@@ -335,7 +334,7 @@ namespace Lorrorio.Unity.InputManager
         private RaycastHit RaycastFromPos(Vector3 pos)
         {
             Ray ray = GameCamera.ScreenPointToRay(pos);
-            RaycastHit hit = new RaycastHit();
+            RaycastHit hit;
 
             Physics.Raycast(ray, out hit, float.MaxValue, _currentInputLayers.value);
 
