@@ -12,7 +12,7 @@ namespace Lorrorio.Unity.Expressions.Helper
     /// </summary>
     public static class ExpressionParser
     {
-        private const char _kIterartorChar = '#';
+        private const char _kIteratorChar = '#';
         private const char _kVariablesChar = '$';
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace Lorrorio.Unity.Expressions.Helper
 
         public static bool ExpressionHasUnparsedIterator(string expression)
         {
-            return !(expression.IndexOf(_kIterartorChar) == -1);
+            return !(expression.IndexOf(_kIteratorChar) == -1);
         }
 
         public static bool ExpressionHasUnparsedVars(string expression)
@@ -65,8 +65,7 @@ namespace Lorrorio.Unity.Expressions.Helper
             }
             catch (Exception e)
             {
-                if (e != null)
-                    error = e.Message;
+                error = e.Message;
             }
             return string.IsNullOrEmpty(error);
         }
@@ -129,7 +128,7 @@ namespace Lorrorio.Unity.Expressions.Helper
             expression = expression.ToLower();
 
             // replace the iterator value
-            expression = expression.Replace(_kIterartorChar.ToString(), iterator.ToString(CultureInfo.InvariantCulture));
+            expression = expression.Replace(_kIteratorChar.ToString(), iterator.ToString(CultureInfo.InvariantCulture));
 
             //Replace all variables
             string var = _kVariablesChar.ToString();
@@ -149,7 +148,7 @@ namespace Lorrorio.Unity.Expressions.Helper
 
             if (string.IsNullOrEmpty(expression))
             {
-                throw new ArgumentException(String.Format("Expression is empty."));
+                throw new ArgumentException("Expression is empty.");
             }
 
             if (ExpressionHasUnparsedIterator(expression))
@@ -183,7 +182,7 @@ namespace Lorrorio.Unity.Expressions.Helper
                 {
                     if (tokens[tokenIndex + 1] != "(")
                     {
-                        throw new ArgumentException(String.Format("No parenthesis after a RoundUp operation."));
+                        throw new ArgumentException("No parenthesis after a RoundUp operation.");
                     }
 
                     if (tokenIndex != 0)
@@ -192,7 +191,7 @@ namespace Lorrorio.Unity.Expressions.Helper
                         // throws.
                         if ("(^*/+-".IndexOf(tokens[tokenIndex - 1]) == -1)
                         {
-                            throw new ArgumentException(String.Format("RoundUp operation must begin expression or be preceded by token."));
+                            throw new ArgumentException("RoundUp operation must begin expression or be preceded by token.");
                         }
                     }
 
@@ -205,14 +204,14 @@ namespace Lorrorio.Unity.Expressions.Helper
                 {
                     if (tokens[tokenIndex + 1] != "(")
                     {
-                        throw new ArgumentException(String.Format("No parenthesis after a RoundDown operation."));
+                        throw new ArgumentException("No parenthesis after a RoundDown operation.");
                     }
 
                     if (tokenIndex != 0)
                     {
                         if ("(^*/+-".IndexOf(tokens[tokenIndex - 1]) == -1)
                         {
-                            throw new ArgumentException(String.Format("RoundDown operation must begin expression or be preceded by token."));
+                            throw new ArgumentException("RoundDown operation must begin expression or be preceded by token.");
                         }
                     }
 
