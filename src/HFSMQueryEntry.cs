@@ -75,7 +75,7 @@ public class HFSMQueryEntryStringList : HFSMQueryEntry<List<string>>
 }
 
 /**
-* Defines an HFSMQueryEntry of type quatenion
+* Defines an HFSMQueryEntry of type quaternion
 */
 [Serializable]
 public class HFSMQueryEntryQuaternion : HFSMQueryEntry<Quaternion>
