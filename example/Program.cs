@@ -119,9 +119,7 @@ public static class Program
     private static void Touch(GameInput input, float seconds, TouchPhase phase, float x, float y)
     {
         Input.touches = new[] { new Touch { fingerId = 0, phase = phase, position = new Vector3(x, y, 0) } };
-        Time.deltaTime = seconds;
-        Time.time += seconds;
-        input.SendMessage("Update");
+        Frame(input, seconds);
     }
 
     private static ScenarioComponent MapElement(int scenarioID, int playerID)
@@ -166,10 +164,13 @@ public static class Program
         return loaded;
     }
 
-    private static void Frame(MonoBehaviour behaviour)
+    /// <summary>
+    /// One frame, seconds after the last.
+    /// </summary>
+    private static void Frame(MonoBehaviour behaviour, float seconds = 0.1f)
     {
-        Time.deltaTime = 0.1f;
-        Time.time += Time.deltaTime;
+        Time.deltaTime = seconds;
+        Time.time += seconds;
         behaviour.SendMessage("Update");
     }
 }
